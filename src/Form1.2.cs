@@ -8,22 +8,13 @@ using System.IO;
 using AccessHelper;
 using CommonHelper;
 using EleInvoicePrint;
-using General.Utility;
-using OfficeHelper;
 using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Spire.Pdf.HtmlConverter;
-using threeOfNine;
 using ZXing;
 using ZXing.Common;
 using ZXing.QrCode.Internal;
 using System.Runtime.InteropServices;
-using O2S.Components.PDFRender4NET;
-using o2s.nativeimpl;
 using System.IO.Ports;
-using iTextSharp.text;
 
-using ImageHelperClass;
 
 
 namespace EleInvoicePrint

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using DataBaseHelpLibrary;
 using System.Data;
 using System.Management;
 using Spire.Pdf;
-using SelfGetSoftPermission;
 
 namespace EleInvoicePrint
 {

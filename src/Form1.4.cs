@@ -13,11 +13,9 @@ using System.Reflection;  //For Assembly
 
 using System.Net.Sockets;
 
-using O2S.Components.PDFRender4NET;
 
 using DataTable = System.Data.DataTable;  //itextsharp中的DataTable和System.Data中的DataTable有冲突
                                           //因为使用了itextsharp的pdf相关打印包
-using PdfReader = iTextSharp.text.pdf.PdfReader;  //itextsharp中的PdfReader和O2S.Components.PDFRender4NET中的PdfReader冲突
                                                   //因为使用了O2S.Components.PDFRender4NET的pdf内容预览控件
 using PaperSize = System.Drawing.Printing.PaperSize;
 using Color = System.Drawing.Color;

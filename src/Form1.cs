@@ -402,7 +402,7 @@ namespace EleInvoicePrint
         /// Writes under HKEY_CURRENT_USER and creates the subkey if it is missing. Returns false
         /// after showing a message on any failure.
         /// </summary>
-        public bool ModifyReg(string path, string name, string vale, bool fIsNum)  //修改注册表
+        public bool ModifyReg(string path, string name, string vale, bool fIsNum = false)  //修改注册表
         {
             try
             {
@@ -692,7 +692,131 @@ namespace EleInvoicePrint
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The signed-in user and the rights read from userMsg at login.
+        /// </summary>
+        public static class opUserMsg
+        {
+            public static string name;
+            public static string id;
+            public static bool fbxrManagePermission;
+            public static bool fmanInputPermission;
+            public static bool frecDelPermission;
+            public static bool fscanInputPermission;
+        }
 
+        private string RegPath = "Software\\EleInvoicePrint";         //试用期记录
+        private string RegPathBak = "Software\\EleInvoicePrintBak";   //试用期记录的备份
+        private string pjflCfgFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/pjfl.txt";  //票据分类
+        private string bxbmCfgFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/bxbm.txt";  //报销部门
+        private string RepeatFiles = AppDomain.CurrentDomain.BaseDirectory + "cfg/RepeatFiles.txt";
+        private string CanNotRecognizeFile = AppDomain.CurrentDomain.BaseDirectory + "cfg/CanNotRecognizeFile.txt";
+        private string keyid = string.Empty;              //加密锁ID
+        private string UsbKeyValidFlag = "USBKEY";        //加密锁授权信息的标识
+        private string PcCpuValidFlag = "PCCPU";          //电脑硬件授权信息的标识
 
+        /// <summary>
+        /// Saves the chosen input method and opens the invoice form for it.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            timer1.Enabled = false;
+            string fucSel = string.Empty;
+            if (comboBox8.Text.Trim().Equals("手工录入"))
+            {
+                fucSel = "manInput";
+            }
+            else if (comboBox8.Text.Trim().Equals("扫描录入"))
+            {
+                fucSel = "scanInput";
+            }
+            else if (comboBox8.Text.Trim().Equals("PDF读取"))
+            {
+                fucSel = "rdPdf";
+            }
+            if (fucSel.Equals(string.Empty))
+            {
+                return;
+            }
+            SystemConfigHelper.WriteConfigData("FucSel", fucSel);
+            groupBox5.Enabled = true;
+            textBox1.Visible = fucSel.Equals("scanInput");
+            button34.Enabled = fucSel.Equals("scanInput");
+            button48.Enabled = fucSel.Equals("rdPdf");
+            if (textBox1.Visible)
+            {
+                textBox1.Focus();
+            }
+        }
+
+        //查询发票记录
+        private void button21_Click(object sender, EventArgs e)
+        {
+            if (QueryInvoiceInfoFromDbBgWorker.IsBusy)
+            {
+                return;
+            }
+            AccessMultItems[] conditions = new AccessMultItems[]
+            {
+                new AccessMultItems { name = "fphm", val = textBox34.Text.Trim(), fFuzzyQuery = false },
+                new AccessMultItems { name = "bxrm", val = textBox12.Text.Trim(), fFuzzyQuery = false },
+                new AccessMultItems { name = "pzh", val = textBox30.Text.Trim(), fFuzzyQuery = false },
+                new AccessMultItems { name = "bxbm", val = comboBox10.Text.Trim(), fFuzzyQuery = false },
+                new AccessMultItems { name = "lrrq", val = textBox11.Text.Trim(), fFuzzyQuery = true }
+            };
+            toolStripProgressBar1.Visible = true;
+            QueryInvoiceInfoFromDbBgWorker.RunWorkerAsync(conditions);
+        }
+
+        private void QueryInvoiceInfoFromDbBgWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            e.Result = new AccessHelp().MultCondGetTabRecord(RecordDbFullName, DbPsw, "record", (AccessMultItems[])e.Argument);
+        }
+
+        private void QueryInvoiceInfoFromDbBgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            toolStripProgressBar1.Visible = false;
+            if (e.Error != null)
+            {
+                MessageBox.Show("查询异常！\r\n" + e.Error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            string[] headers = { "录入日期", "发票类型", "发票代码", "发票号码", "发票金额", "开票日期", "校验码", "税率", "税额", "价税合计",
+                "销方名称", "凭证号", "报销人员", "报销人工号", "报销部门", "票据分类", "备注", "录入人员", "录入方式", "是否查验" };
+            System.Data.DataTable table = ((System.Data.DataSet)e.Result).Tables[0];
+            dataGridView1.DataSource = table;
+            for (int i = 0; i < headers.Length && i < dataGridView1.Columns.Count; i++)
+            {
+                dataGridView1.Columns[i].HeaderText = headers[i];
+            }
+            toolStripStatusLabel5.Text = "查询到" + table.Rows.Count + "条记录";
+        }
+    }
+
+    public enum KEY_TYPE
+    {
+        PC_HW,      //电脑硬件信息授权（默认）
+        USB_KEY     //加密锁授权
+    }
+
+    /// <summary>
+    /// The invoice that Form2 verifies online.
+    /// </summary>
+    public static class QueryParas
+    {
+        public static string fpdm;
+        public static string fphm;
+        public static string kprq;
+        public static string jym;
+    }
+
+    public class MailMsgClass
+    {
+        public string fromEmail;
+        public string toEmail;
+        public string fromEmailPwd;
+        public string subject;
+        public string body;
     }
 }
