@@ -894,6 +894,7 @@ namespace EleInvoicePrint
                 sw.Dispose();
             }
 
+            sr.Dispose();
             sr = new StreamReader(bxbmCfgFile);
             while ((msg = sr.ReadLine()) != null)
             {

@@ -179,7 +179,7 @@ namespace EleInvoicePrint
         
         private void checkBox10_Click(object sender, EventArgs e)
         {
-            if (checkBox9.Checked)
+            if (checkBox10.Checked)
             {
                 SystemConfigHelper.WriteConfigData("ItemsSet_xfmc", "Y");           
             }
@@ -217,7 +217,7 @@ namespace EleInvoicePrint
 
         private void checkBox13_Click(object sender, EventArgs e)
         {
-            if (checkBox12.Checked)
+            if (checkBox13.Checked)
             {
                 SystemConfigHelper.WriteConfigData("ItemsSet_bz", "Y");
             }
