@@ -130,7 +130,7 @@ namespace EleInvoicePrint
                                     "\r\n发票代码：" + myds2.Tables[0].Rows[0][2].ToString() + "\r\n发票号码：" +
                                     myds2.Tables[0].Rows[0][3].ToString() + "\r\n发票金额：" + myds2.Tables[0].Rows[0][4].ToString() + "\r\n开票日期：" + myds2.Tables[0].Rows[0][5].ToString() +
                                     "\r\n校验码：" + myds2.Tables[0].Rows[0][6].ToString() + "\r\n凭证号：" + myds2.Tables[0].Rows[0][11].ToString() + "\r\n报销人员：" +
-                                    myds2.Tables[0].Rows[0][12].ToString() + "\r\n录入人员：" + myds2.Tables[0].Rows[0][16].ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                    myds2.Tables[0].Rows[0][12].ToString() + "\r\n录入人员：" + myds2.Tables[0].Rows[0][17].ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 myds2.Dispose();
                                 myAccessHelp = null;
                                 return;
@@ -296,7 +296,7 @@ namespace EleInvoicePrint
                     "\r\n发票代码：" + myds.Tables[0].Rows[0][2].ToString() + "\r\n发票号码：" +
                     myds.Tables[0].Rows[0][3].ToString() + "\r\n发票金额：" + myds.Tables[0].Rows[0][4].ToString() + "\r\n开票日期：" + myds.Tables[0].Rows[0][5].ToString() +
                     "\r\n校验码：" + myds.Tables[0].Rows[0][6].ToString() + "\r\n凭证号：" + myds.Tables[0].Rows[0][11].ToString() + "\r\n报销人员：" +
-                    myds.Tables[0].Rows[0][12].ToString() + "\r\n录入人员：" + myds.Tables[0].Rows[0][16].ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    myds.Tables[0].Rows[0][12].ToString() + "\r\n录入人员：" + myds.Tables[0].Rows[0][17].ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 myAccessHelp = null;
                 myds.Dispose();
                 return;

@@ -745,7 +745,7 @@ namespace EleInvoicePrint
                 else
                 {
                     opUserMsg.fscanInputPermission = false;
-                    if (comboBox8.Text.Trim().Equals("扫码录入"))
+                    if (comboBox8.Text.Trim().Equals("扫描录入"))
                         comboBox8.SelectedIndex = -1;
                 }
                 //报销人员管理权限
