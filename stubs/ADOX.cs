@@ -5,17 +5,12 @@ namespace ADOX
 {
     public enum DataTypeEnum
     {
-        adInteger = 3,
-        adDouble = 5,
         adDate = 7,
-        adBoolean = 11,
-        adVarWChar = 202,
         adLongVarWChar = 203
     }
 
     public enum ColumnAttributesEnum
     {
-        adColFixed = 1,
         adColNullable = 2
     }
 
@@ -23,8 +18,7 @@ namespace ADOX
     {
         public string Name { get; set; }
 
-        // adVarWChar is the real library's default type.
-        public DataTypeEnum Type { get; set; } = DataTypeEnum.adVarWChar;
+        public DataTypeEnum Type { get; set; }
 
         public int DefinedSize { get; set; }
 

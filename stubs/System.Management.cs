@@ -4,13 +4,11 @@
 // Windows shows it), Win32_NetworkAdapterConfiguration (MACAddress, IPEnabled, from the
 // machine's network interfaces) and Win32_DiskDrive (SerialNumber, from /sys/block, or
 // /etc/machine-id when a disk shows no serial). Any other class gives an empty collection.
-// Queries may be "SELECT ... FROM Class" with at most one "WHERE Property = value".
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace System.Management
@@ -35,14 +33,9 @@ namespace System.Management
         public object Value { get; }
     }
 
-    public class PropertyDataCollection : IEnumerable<PropertyData>
+    public class PropertyDataCollection
     {
         private readonly Dictionary<string, PropertyData> items = new Dictionary<string, PropertyData>(StringComparer.OrdinalIgnoreCase);
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
 
         public PropertyData this[string propertyName]
         {
@@ -60,16 +53,6 @@ namespace System.Management
         internal void Add(string name, object value)
         {
             items[name] = new PropertyData(name, value);
-        }
-
-        public IEnumerator<PropertyData> GetEnumerator()
-        {
-            return items.Values.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -107,42 +90,6 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher : IDisposable
-    {
-        private static readonly Regex Query = new Regex(
-            @"^\s*SELECT\s+.+?\s+FROM\s+(\w+)(?:\s+WHERE\s+(\w+)\s*=\s*(.+?))?\s*$",
-            RegexOptions.IgnoreCase | RegexOptions.Singleline);
-
-        private readonly string queryString;
-
-        public ManagementObjectSearcher(string queryString)
-        {
-            this.queryString = queryString;
-        }
-
-        public ManagementObjectCollection Get()
-        {
-            Match m = Query.Match(queryString ?? "");
-            if (!m.Success)
-            {
-                throw new ManagementException("Invalid query");
-            }
-            List<ManagementObject> found = Wmi.Instances(m.Groups[1].Value);
-            if (m.Groups[2].Success)
-            {
-                string name = m.Groups[2].Value;
-                string wanted = m.Groups[3].Value.Trim().Trim('\'', '"');
-                found = found.Where(o => o.Properties.Any(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase)
-                    && p.Value != null && string.Equals(p.Value.ToString(), wanted, StringComparison.OrdinalIgnoreCase))).ToList();
-            }
-            return new ManagementObjectCollection(found);
-        }
-
-        public void Dispose()
-        {
-        }
-    }
-
     public class ManagementObjectCollection : IEnumerable<ManagementBaseObject>, IDisposable
     {
         private readonly List<ManagementObject> items;
@@ -150,11 +97,6 @@ namespace System.Management
         internal ManagementObjectCollection(List<ManagementObject> items)
         {
             this.items = items;
-        }
-
-        public int Count
-        {
-            get { return items.Count; }
         }
 
         public IEnumerator<ManagementBaseObject> GetEnumerator()
@@ -298,8 +240,7 @@ namespace System.Management
                         continue;
                     }
                     string serial = ReadTrimmed(Path.Combine(dir, "serial"))
-                        ?? ReadTrimmed(Path.Combine(dir, "device", "serial"))
-                        ?? UnitSerial(Path.Combine(dir, "device", "vpd_pg80"));
+                        ?? ReadTrimmed(Path.Combine(dir, "device", "serial"));
                     list.Add(Make("SerialNumber", serial ?? machineId));
                 }
             }
@@ -308,25 +249,6 @@ namespace System.Management
                 list.Add(Make("SerialNumber", machineId));
             }
             return list;
-        }
-
-        // SCSI VPD page 0x80: the unit serial number follows a 4-byte header whose last byte is its length.
-        private static string UnitSerial(string path)
-        {
-            try
-            {
-                byte[] page = File.ReadAllBytes(path);
-                if (page.Length < 4 || page[1] != 0x80 || page.Length < 4 + page[3])
-                {
-                    return null;
-                }
-                string s = Encoding.ASCII.GetString(page, 4, page[3]).Trim();
-                return s.Length == 0 ? null : s;
-            }
-            catch (Exception)
-            {
-                return null;
-            }
         }
 
         private static string ReadTrimmed(string path)
