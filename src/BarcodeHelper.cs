@@ -20,7 +20,11 @@ namespace DemoQrCode
                 Height = height,
                 Margin = 1
             };
-            return writer.Write(text);
+            // A copy, since Mono's PictureBox does not draw the writer's own bitmap.
+            using (Bitmap code = writer.Write(text))
+            {
+                return new Bitmap(code);
+            }
         }
     }
 }
