@@ -56,7 +56,7 @@ namespace ExcelHelper
         /// </summary>
         public bool ExportToExcel(string path)
         {
-            using (FileStream fs = new FileStream(LocalPath(path), FileMode.Create, FileAccess.Write))
+            using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 book.Write(fs);
             }
@@ -74,7 +74,7 @@ namespace ExcelHelper
             IWorkbook wb;
             try
             {
-                using (FileStream fs = new FileStream(LocalPath(path), FileMode.Open, FileAccess.Read))
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
                     wb = WorkbookFactory.Create(fs);
                 }
@@ -201,8 +201,8 @@ namespace ExcelHelper
             }
         }
 
-        // A cell as text: numbers as plain number text (dates as yyyy-MM-dd[ HH:mm:ss]),
-        // formulas as their cached value, missing or blank cells as "".
+        // A cell as text: numbers as plain number text, formulas as their cached value, missing
+        // or blank cells as "".
         private static string CellText(ICell cell)
         {
             if (cell == null)
@@ -215,11 +215,6 @@ namespace ExcelHelper
                 case CellType.String:
                     return cell.StringCellValue ?? string.Empty;
                 case CellType.Numeric:
-                    if (DateUtil.IsCellDateFormatted(cell))
-                    {
-                        DateTime d = cell.DateCellValue;
-                        return d.ToString(d.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-                    }
                     return NumberText(cell.NumericCellValue);
                 case CellType.Boolean:
                     return cell.BooleanCellValue ? "TRUE" : "FALSE";
@@ -239,12 +234,6 @@ namespace ExcelHelper
             {
                 return d.ToString("R", CultureInfo.InvariantCulture);
             }
-        }
-
-        // Callers build paths with "\\"; FileStream needs "/" here when MONO_IOMAP is unset.
-        private static string LocalPath(string path)
-        {
-            return Path.DirectorySeparatorChar == '/' ? path.Replace('\\', '/') : path;
         }
     }
 }

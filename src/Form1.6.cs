@@ -625,6 +625,10 @@ namespace EleInvoicePrint
             int RepeateCount = 0;
             for (int i = 0; i < excelDat.Rows.Count; i++)
             {
+                if (excelDat.Rows[i][0].ToString().Contains("说明："))
+                {
+                    continue;
+                }
                 DataSet ds = new DataSet();
                 AccessHelper.AccessMultItems amitem = new AccessHelper.AccessMultItems();
                 amitem.name = "fphm";
@@ -638,7 +642,7 @@ namespace EleInvoicePrint
                 {
                     RepeateCount++;
                 }
-                else if (!excelDat.Rows[i][0].ToString().Contains("说明："))
+                else
                 {
                     accitems[0].name = "lrrq";
                     accitems[0].val = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");

@@ -68,6 +68,11 @@ namespace EleInvoicePrint.Tests
                 closer.Start();
                 try
                 {
+                    // Mono's WindowsFormsSynchronizationContext posts through one control made on
+                    // the first UI thread of the process; each run's workers need one on theirs.
+                    Control invoker = new Control();
+                    invoker.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, invoker);
                     Form1.RecordDbName = "InvoiceRecord.mdb";
                     Form1.SoftwareConfDbName = "SoftwareConf.mdb";
                     app.Form = new Form1();
