@@ -35,7 +35,6 @@ namespace NomalEleInvoiceManage
             SuspendLayout();
             label1.Location = new System.Drawing.Point(12, 12);
             label1.Size = new System.Drawing.Size(460, 60);
-            label1.Text = "发票代码：" + QueryParas.fpdm + "\r\n发票号码：" + QueryParas.fphm + "\r\n开票日期：" + QueryParas.kprq + "\r\n校验码后六位：" + QueryParas.jym;
             button1.Location = new System.Drawing.Point(12, 80);
             button1.Size = new System.Drawing.Size(75, 25);
             button1.Text = "查验";
@@ -51,7 +50,19 @@ namespace NomalEleInvoiceManage
             StartPosition = FormStartPosition.CenterParent;
             Text = "发票查验";
             FormClosing += new FormClosingEventHandler(Form2_FormClosing);
+            VisibleChanged += new EventHandler(Form2_VisibleChanged);
             ResumeLayout(false);
+        }
+
+        // Form1 shows the same form again for the next invoice: each showing starts a new check.
+        private void Form2_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible)
+            {
+                getParaFromWeb.VerifyOk = false;
+                label1.Text = "发票代码：" + QueryParas.fpdm + "\r\n发票号码：" + QueryParas.fphm + "\r\n开票日期：" + QueryParas.kprq + "\r\n校验码后六位：" + QueryParas.jym;
+                textBox1.Text = "";
+            }
         }
 
         //查验
@@ -103,10 +114,12 @@ namespace NomalEleInvoiceManage
             }
         }
 
-        // Closing only hides the form, so Form1's timer3 can read the result.
+        // Closing only hides the form, so Form1's timer3 can read the result. Shown with
+        // ShowDialog it is only hidden anyway, and the close must go through: Mono enables Form1
+        // again only when the dialog's FormClosed is raised.
         private void Form2_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && !Modal)
             {
                 e.Cancel = true;
                 Hide();
