@@ -87,7 +87,6 @@ namespace EleInvoicePrint.Tests
                 app.Call("textBox21_Click");
                 app.Pump(100);
                 app.Get<DateTimePicker>("dateTimePicker2").Value = new DateTime(2024, 1, 5);
-                app.Call("dateTimePicker2_CloseUp");
                 Assert.Equal("20240105", app.Text("textBox21"));
                 app.Call("button9_Click");
                 Assert.Equal("“报销人名”不能为空！", app.Last);

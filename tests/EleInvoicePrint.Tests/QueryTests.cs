@@ -72,7 +72,6 @@ namespace EleInvoicePrint.Tests
                 app.Call("textBox11_MouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 app.Pump(100);
                 app.Get<DateTimePicker>("dateTimePicker3").Value = DateTime.Today;
-                app.Call("dateTimePicker3_CloseUp");
                 Assert.Equal("查询到3条记录", Query(app, "", "", "", "", app.Text("textBox11")));
                 Assert.Equal("查询到0条记录", Query(app, "", "", "", "", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd")));
 
