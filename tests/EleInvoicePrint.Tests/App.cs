@@ -39,11 +39,11 @@ namespace EleInvoicePrint.Tests
 
         /// <summary>
         /// Removes the databases, cfg/, the trial records and the saved settings; the settings
-        /// start again from the program's own config file.
+        /// start again from the program's shipped App.config.
         /// </summary>
         public static void Reset()
         {
-            File.Copy(Dir + "EleInvoicePrint.exe.config", AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, true);
+            File.Copy(Dir + "EleInvoicePrint.App.config", AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, true);
             foreach (string db in Directory.GetFiles(Dir, "*.mdb"))
             {
                 File.Delete(db);
