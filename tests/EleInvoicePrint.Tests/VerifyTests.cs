@@ -41,10 +41,7 @@ namespace EleInvoicePrint.Tests
                 SystemConfigHelper.WriteConfigData("VerifyUrl", url);
                 App.Run(app =>
                 {
-                    app.Login("001", "admin");
-                    app.Get<ComboBox>("comboBox8").SelectedIndex = 0;
-                    app.Call("comboBox8_DropDownClosed");
-                    app.Pump(700);
+                    ClaimEntryTests.Prepare(app, 0);
                     app.Call("button50_Click");
                     Assert.Equal("发票代码不能为空！", app.Last);
                     app.Set("textBox5", "044031900111");
