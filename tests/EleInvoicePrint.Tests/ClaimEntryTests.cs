@@ -88,6 +88,13 @@ namespace EleInvoicePrint.Tests
                 app.Pump(100);
                 app.Get<DateTimePicker>("dateTimePicker2").Value = new DateTime(2024, 1, 5);
                 Assert.Equal("20240105", app.Text("textBox21"));
+                app.Set("textBox21", "");
+                app.Call("textBox21_Click");
+                app.Pump(100);
+                app.Get<TextBox>("textBox23").Focus();
+                app.Pump(100);
+                Assert.Equal("20240105", app.Text("textBox21"));
+                Assert.True(app.Get<TextBox>("textBox21").Visible);
                 app.Call("button9_Click");
                 Assert.Equal("“报销人名”不能为空！", app.Last);
                 app.Get<ComboBox>("comboBox7").SelectedItem = "张三";
