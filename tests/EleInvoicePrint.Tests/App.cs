@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -104,7 +105,7 @@ namespace EleInvoicePrint.Tests
 
         private void CloseDialogs()
         {
-            foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+            foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
             {
                 if (f.GetType().Name == "MessageBoxForm")
                 {
@@ -170,17 +171,6 @@ namespace EleInvoicePrint.Tests
             Set("textBox27", user);
             Set("textBox28", password);
             Call("button35_Click");
-        }
-    }
-
-    internal static class FormsExtensions
-    {
-        public static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form f in forms)
-            {
-                yield return f;
-            }
         }
     }
 }
