@@ -16,7 +16,6 @@ using System.Net.Sockets;
 
 using DataTable = System.Data.DataTable;  //itextsharp中的DataTable和System.Data中的DataTable有冲突
                                           //因为使用了itextsharp的pdf相关打印包
-                                                  //因为使用了O2S.Components.PDFRender4NET的pdf内容预览控件
 using PaperSize = System.Drawing.Printing.PaperSize;
 using Color = System.Drawing.Color;
 using Bitmap = System.Drawing.Bitmap;
