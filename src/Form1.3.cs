@@ -119,9 +119,13 @@ namespace EleInvoicePrint
                             tmpItems.name = "fphm";
                             tmpItems.val = textBox13.Text.Trim();
                             tmpItems.fFuzzyQuery = false;
-                            // Claims are matched on the invoice number alone, as an exact match.
-                            // The invoice code plays no part.
-                            myds2 = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tmpItems });
+                            AccessHelper.AccessMultItems tmpCodeItems = new AccessHelper.AccessMultItems();
+                            tmpCodeItems.name = "fpdm";
+                            tmpCodeItems.val = textBox5.Text.Trim();
+                            tmpCodeItems.fFuzzyQuery = false;
+                            // Claims are matched on the invoice number and code, as exact matches.
+                            // An invoice without a code is matched on its number alone.
+                            myds2 = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tmpItems, tmpCodeItems });
                             if (myds2.Tables.Count > 0 && myds2.Tables[0].Rows != null && myds2.Tables[0].Rows.Count > 0 && myds2.Tables[0].Columns.Count > 1)
                             {
                                 // Columns are read by position, so this message, like the one in
@@ -287,9 +291,13 @@ namespace EleInvoicePrint
             tempItems.name = "fphm";
             tempItems.val = textBox13.Text.Trim();
             tempItems.fFuzzyQuery = false;
+            AccessHelper.AccessMultItems tempCodeItems = new AccessHelper.AccessMultItems();
+            tempCodeItems.name = "fpdm";
+            tempCodeItems.val = textBox5.Text.Trim();
+            tempCodeItems.fFuzzyQuery = false;
             // The duplicate test is repeated here, so manual entries and scan auto-saves both pass
-            // the same test on the invoice number.
-            myds = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tempItems });
+            // the same test on the invoice number and code.
+            myds = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tempItems, tempCodeItems });
             if (myds.Tables.Count > 0 && myds.Tables[0].Rows != null && myds.Tables[0].Rows.Count > 0 && myds.Tables[0].Columns.Count > 1)
             {
                 MessageBox.Show("本张发票已报销过，无法再次录入！相关信息如下：\r\n录入日期：" + myds.Tables[0].Rows[0][0].ToString() +
@@ -406,10 +414,10 @@ namespace EleInvoicePrint
                 // listBox3 only.
                 if (!(listBox3.Items.Contains(s)))
                 {
-                    listBox3.Items.Add(s);
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(pjflCfgFile, true);
                     sw.WriteLine(s);
                     sw.Dispose();
+                    listBox3.Items.Add(s);
                     comboBox9.Items.Add(s);
                     comboBox9.Refresh();
                 }
@@ -418,8 +426,9 @@ namespace EleInvoicePrint
                     MessageBox.Show("“" + s + "”已经添加过，无法重复添加！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show("写入配置文件失败！\r\n" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

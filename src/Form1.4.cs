@@ -177,7 +177,8 @@ namespace EleInvoicePrint
                 {
                     successNo++;
                     comboBox7.Items.Add(dataTable.Rows[i][0].ToString());
-                    comboBox12.Items.Add(dataTable.Rows[i][3].ToString());
+                    if (!comboBox12.Items.Contains(dataTable.Rows[i][3].ToString()))
+                        comboBox12.Items.Add(dataTable.Rows[i][3].ToString());
                 }
             }
 
@@ -600,8 +601,10 @@ namespace EleInvoicePrint
 
             if (!textBox43.Text.Trim().Equals(string.Empty))
             {
-                if (!myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, DbPsw, "userNo", "userMsg",
-                    "userEmail", textBox43.Text.Trim()).Equals(string.Empty))
+                //邮箱已绑定到其他工号
+                string bindUserNo = myAccessHelp.AccurateGetTabOneRecord(SoftwareConfDbFullName, DbPsw, "userNo", "userMsg",
+                    "userEmail", textBox43.Text.Trim());
+                if (!bindUserNo.Equals(string.Empty) && !bindUserNo.Equals(label45.Text.Trim()))
                 {
                     MessageBox.Show("该邮箱已绑定，请联系管理员解绑或绑定其他邮箱！", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

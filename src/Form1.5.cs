@@ -33,10 +33,10 @@ namespace EleInvoicePrint
                 string iniStr = textBox39.Text.Trim();
                 if (!listBox4.Items.Contains(iniStr))
                 {
-                    listBox4.Items.Add(iniStr);
                     StreamWriter objsw = new StreamWriter(bxbmCfgFile, true);
                     objsw.WriteLine(iniStr);
                     objsw.Dispose();
+                    listBox4.Items.Add(iniStr);
                     comboBox10.Items.Add(iniStr);
                     comboBox11.Items.Add(iniStr);
                     comboBox12.Items.Add(iniStr);
@@ -49,8 +49,9 @@ namespace EleInvoicePrint
                     MessageBox.Show("“" + iniStr + "”已经添加过，无法重复添加！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("写入配置文件失败！\r\n" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -93,9 +94,12 @@ namespace EleInvoicePrint
             e.DrawBackground();
             //选中行边框
             e.DrawFocusRectangle();
-            StringFormat sf = new StringFormat();
-            sf.LineAlignment = StringAlignment.Center;
-            e.Graphics.DrawString(listBox4.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds, sf);
+            using (StringFormat sf = new StringFormat())
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+            {
+                sf.LineAlignment = StringAlignment.Center;
+                e.Graphics.DrawString(listBox4.Items[e.Index].ToString(), e.Font, brush, e.Bounds, sf);
+            }
         }
 
         private void listBox4_MeasureItem(object sender, MeasureItemEventArgs e)
@@ -112,9 +116,12 @@ namespace EleInvoicePrint
             e.DrawBackground();
             //选中行边框
             e.DrawFocusRectangle();
-            StringFormat sf = new StringFormat();
-            sf.LineAlignment = StringAlignment.Center;
-            e.Graphics.DrawString(listBox3.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds, sf);
+            using (StringFormat sf = new StringFormat())
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+            {
+                sf.LineAlignment = StringAlignment.Center;
+                e.Graphics.DrawString(listBox3.Items[e.Index].ToString(), e.Font, brush, e.Bounds, sf);
+            }
         }
 
         private void listBox3_MeasureItem(object sender, MeasureItemEventArgs e)

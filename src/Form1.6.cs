@@ -65,17 +65,18 @@ namespace EleInvoicePrint
                 return;
             }
             List<Image> imageListFromPdf = new List<System.Drawing.Image>();
-            for (int i = 0; i < document.Pages.Count; i++)
+            // Each image of each page is tried until one holds a QR code; the text parsing below
+            // depends on that value.
+            for (int i = 0; i < document.Pages.Count && qrcontent == string.Empty; i++)
             {
                 System.Drawing.Image[] img = document.Pages[i].ExtractImages();
-                if (img != null && img.Length > i)
+                for (int j = 0; img != null && j < img.Length && qrcontent == string.Empty; j++)
                 {
                     MemoryStream ms = new MemoryStream();
-                    img[i].Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    // qrcontent is overwritten for each page that has an image, so the value from
-                    // the last page read is the one the text parsing below depends on.
+                    img[j].Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                     qrcontent = ReadQRCode(ms);
                     ms.Flush();
+                    ms.Dispose();
                     if (qrcontent != string.Empty)
                     {
                         //01,10,1100162130,00046704,16591.60,20180123
@@ -84,9 +85,9 @@ namespace EleInvoicePrint
                         try
                         {
                             // The QR text is comma separated and its fields are taken by position.
-                            // Index 1 is the type code, then come code, number, amount, date and
-                            // check code. Any exception here is reported and the text parsing
-                            // below still runs.
+                            // Index 1 is the type code, then come code, number, amount, date and,
+                            // when there is a seventh field, check code. Any exception here is
+                            // reported and the text parsing below still runs.
                             string[] arrqrcontent = qrcontent.Split(',');
                             if (arrqrcontent.Length >= 6)
                             {
@@ -106,13 +107,20 @@ namespace EleInvoicePrint
                                 textBox13.Text = arrqrcontent[3];
                                 textBox14.Text = arrqrcontent[4];
                                 textBox21.Text = arrqrcontent[5];
-                                textBox23.Text = arrqrcontent[6];
+                                textBox23.Text = arrqrcontent.Length > 6 ? arrqrcontent[6] : string.Empty;
                             }
                         }
                         catch (Exception err)
                         {
                             MessageBox.Show("读取信息异常\r\n" + err.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
+                    }
+                }
+                if (img != null)
+                {
+                    foreach (System.Drawing.Image image in img)
+                    {
+                        image.Dispose();
                     }
                 }
             }
@@ -127,6 +135,7 @@ namespace EleInvoicePrint
             catch (Exception err)
             {
                 MessageBox.Show("获取PDF文件上的信息失败!\r\n" + err.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                document.Close();
                 return;
             }
             document.Close();
@@ -634,10 +643,14 @@ namespace EleInvoicePrint
                 amitem.name = "fphm";
                 amitem.val = excelDat.Rows[i][2].ToString();
                 amitem.fFuzzyQuery = false;
-                // Duplicates are detected by an exact match on invoice number alone. Rows are
-                // inserted one at a time, so a number repeated inside the same sheet is also
+                AccessHelper.AccessMultItems amCodeItem = new AccessHelper.AccessMultItems();
+                amCodeItem.name = "fpdm";
+                amCodeItem.val = excelDat.Rows[i][1].ToString();
+                amCodeItem.fFuzzyQuery = false;
+                // Duplicates are detected by an exact match on invoice number and code. Rows are
+                // inserted one at a time, so an invoice repeated inside the same sheet is also
                 // counted as a duplicate once its first row is stored.
-                ds = myAccessHelp.MultCondGetTabRecord(RecordDbFullName, DbPsw, "record", new AccessHelper.AccessMultItems[] { amitem });
+                ds = myAccessHelp.MultCondGetTabRecord(RecordDbFullName, DbPsw, "record", new AccessHelper.AccessMultItems[] { amitem, amCodeItem });
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows != null && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Columns.Count > 1)
                 {
                     RepeateCount++;

@@ -521,7 +521,7 @@ namespace EleInvoicePrint
         {
             OpenFileDialog openFileDlg = new OpenFileDialog();
             openFileDlg.Multiselect = false;
-            openFileDlg.Title = "请选择文件夹";
+            openFileDlg.Title = desc;
             openFileDlg.Filter = "所有文件(*.*)|*.*";
             if (openFileDlg.ShowDialog() == DialogResult.OK)
             {
@@ -591,15 +591,21 @@ namespace EleInvoicePrint
 
 
             PdfDocument doc = new PdfDocument();
-            doc.LoadFromFile(pdfFile);
             StringBuilder builder = new StringBuilder();
-            // Page texts are joined with no separator, so text at the end of one page runs
-            // straight into the next.
-            foreach (PdfPageBase page in doc.Pages)
+            try
             {
-                builder.Append(page.ExtractText());
+                doc.LoadFromFile(pdfFile);
+                // Page texts are joined with no separator, so text at the end of one page runs
+                // straight into the next.
+                foreach (PdfPageBase page in doc.Pages)
+                {
+                    builder.Append(page.ExtractText());
+                }
             }
-            doc.Dispose();
+            finally
+            {
+                doc.Dispose();
+            }
             return builder.ToString();
         }
 

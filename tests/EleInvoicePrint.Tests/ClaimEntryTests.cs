@@ -121,6 +121,11 @@ namespace EleInvoicePrint.Tests
                 Assert.StartsWith("本张发票已报销过，无法再次录入！", app.Last);
                 Assert.EndsWith("\r\n凭证号：41\r\n报销人员：张三\r\n录入人员：admin", app.Last);
                 Assert.Equal(1, Records(app).Count);
+                // The same number under another invoice code is another invoice.
+                app.Set("textBox5", "044001900222");
+                app.Call("button9_Click");
+                Assert.Equal("录入成功！", app.Last);
+                Assert.Equal(2, Records(app).Count);
 
                 app.Call("button2_Click");
                 Assert.Equal("", app.Text("textBox13") + app.Text("textBox22") + app.Text("comboBox5") + app.Text("comboBox7"));
@@ -159,6 +164,10 @@ namespace EleInvoicePrint.Tests
                 Assert.StartsWith("本张发票已报销过！", app.Last);
                 Assert.EndsWith("录入人员：admin", app.Last);
                 Assert.Equal(1, Records(app).Count);
+                scan.Text = "01,04,044001900222,12345678,100.00,20240105,12345678901234567890,A1B2,";
+                app.Call("textBox1_KeyPress", enter);
+                Assert.Equal("录入成功！", app.Last);
+                Assert.Equal(2, Records(app).Count);
             });
         }
     }

@@ -126,13 +126,21 @@ namespace EleInvoicePrint.Tests
                 app.Call("button49_Click");
                 Assert.Equal(new[] { "未导入有效数据！", "Excel表中有2条数据与系统中数据重复，无法导入！" }, app.Messages.GetRange(1, 2));
 
-                string[] headers = Read("发票数据导入模板.xls").Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+                DataTable template = Read("发票数据导入模板.xls");
+                string[] headers = template.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+                // A sample's number under another invoice code is another invoice.
+                string[] other = template.Rows[0].ItemArray.Select(o => o.ToString()).ToArray();
+                other[1] = "032001700999";
+                Write("other.xls", headers, other);
+                Choose(app, Dir + "/other.xls");
+                app.Call("button49_Click");
+                Assert.Equal("成功导入1条发票数据！", app.Last);
                 headers[16] = "查验";
                 Write("bad.xls", headers);
                 Choose(app, Dir + "/bad.xls");
                 app.Call("button49_Click");
                 Assert.Equal("Excel数据格式不对，请确认！", app.Last);
-                Assert.Equal(2, new AccessHelp().GetTabAllRecord(app.Form.RecordDbFullName, "", "record").Tables[0].Rows.Count);
+                Assert.Equal(3, new AccessHelp().GetTabAllRecord(app.Form.RecordDbFullName, "", "record").Tables[0].Rows.Count);
             });
         }
 

@@ -52,6 +52,11 @@ namespace EleInvoicePrint.Tests
                 Assert.Equal("密码错误！\r\n", app.Last);
                 app.Login("boss@qq.com", "new1");
                 Assert.Equal("admin\r\n欢迎使用本软件！\r\n", app.Last);
+                // Keeping one's own bound e-mail is no clash.
+                app.Set("textBox29", "new1");
+                app.Set("textBox43", "boss@qq.com");
+                app.Call("button36_Click");
+                Assert.Equal("更改成功！\r\n", app.Last);
             });
         }
 

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
@@ -16,7 +17,8 @@ namespace EleInvoicePrint.Tests
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         // A one-page PDF with the lines printed from the top, and a QR code when qr is given.
-        private static string Pdf(string name, string qr, params string[] lines)
+        // With logos, a plain image comes before the QR code and a second page holds one too.
+        private static string Pdf(string name, string qr, bool logos, params string[] lines)
         {
             PdfDocumentBuilder builder = new PdfDocumentBuilder();
             PdfDocumentBuilder.AddedFont font = builder.AddTrueTypeFont(File.ReadAllBytes("/usr/share/fonts/truetype/arphic-gbsn00lp/gbsn00lp.ttf"));
@@ -24,6 +26,17 @@ namespace EleInvoicePrint.Tests
             for (int i = 0; i < lines.Length; i++)
             {
                 page.AddText(lines[i], 10, new PdfPoint(40, 780 - 20 * i), font);
+            }
+            if (logos)
+            {
+                using (Bitmap image = new Bitmap(60, 60))
+                using (MemoryStream png = new MemoryStream())
+                {
+                    Graphics.FromImage(image).Clear(Color.Red);
+                    image.Save(png, ImageFormat.Png);
+                    page.AddPng(png.ToArray(), new PdfRectangle(40, 40, 100, 100));
+                    builder.AddPage(PageSize.A4).AddPng(png.ToArray(), new PdfRectangle(40, 40, 100, 100));
+                }
             }
             if (qr != null)
             {
@@ -62,11 +75,14 @@ namespace EleInvoicePrint.Tests
             App.Reset();
             string[] body = { "名 称： 北京购买方公司", "*餐饮服务*餐费 1 100.00 100.00 3% 3.00", "合 计 ￥100.00 ￥3.00",
                 "价税合计（大写） 壹佰零叁圆整 （小写）￥103.00", "名 称： 北京某某餐饮有限公司 地址、电话：" };
-            string qrPdf = Pdf("qr.pdf", "01,10,011001900111,12345678,100.00,20190123,12345678901234567890,8A2B,",
-                new[] { "北京增值税电子普通发票" }.Concat(body).ToArray());
-            string textPdf = Pdf("text.pdf", null, new[] { "北京增值税专用发票", "发票代码： 1100182130", "发票号码： 00046704",
+            string qr = "01,10,011001900111,12345678,100.00,20190123,12345678901234567890,8A2B,";
+            string[] qrText = new[] { "北京增值税电子普通发票" }.Concat(body).ToArray();
+            string qrPdf = Pdf("qr.pdf", qr, false, qrText);
+            string logoPdf = Pdf("logo.pdf", qr, true, qrText);
+            string sixPdf = Pdf("six.pdf", "01,10,011001900111,12345678,100.00,20190123", false, qrText);
+            string textPdf = Pdf("text.pdf", null, false, new[] { "北京增值税专用发票", "发票代码： 1100182130", "发票号码： 00046704",
                 "开票日期： 2018年01月23日", "校 验 码： 11111 22222 33333 44444" }.Concat(body).ToArray());
-            string other = Pdf("other.pdf", null, "会议通知");
+            string other = Pdf("other.pdf", null, false, "会议通知");
             File.WriteAllText(App.Dir + "notpdf.pdf", "plain text");
             App.Run(app =>
             {
@@ -83,6 +99,15 @@ namespace EleInvoicePrint.Tests
                 Read(app, textPdf);
                 Assert.Empty(app.Messages);
                 Assert.Equal(new[] { "增值税专用发票", "1100182130", "00046704", "20180123", "11111222223333344444", "3%", "100.00", "3.00", "103.00", "北京某某餐饮有限公司" }, Fields(app));
+
+                // The QR code is found behind another image, and a later page's image keeps it.
+                Read(app, logoPdf);
+                Assert.Empty(app.Messages);
+                Assert.Equal(new[] { "增值税电子普通发票", "011001900111", "12345678", "20190123", "12345678901234567890", "3%", "100.00", "3.00", "103.00", "北京某某餐饮有限公司" }, Fields(app));
+                // A QR text of six fields, as in the program's sample, has no check code.
+                Read(app, sixPdf);
+                Assert.Empty(app.Messages);
+                Assert.Equal(new[] { "增值税电子普通发票", "011001900111", "12345678", "20190123", "" }, Fields(app).Take(5));
 
                 Read(app, other);
                 Assert.StartsWith("读取发票信息失败！", app.Last);
