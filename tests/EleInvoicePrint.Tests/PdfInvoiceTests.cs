@@ -77,6 +77,7 @@ namespace EleInvoicePrint.Tests
                 "价税合计（大写） 壹佰零叁圆整 （小写）￥103.00", "名 称： 北京某某餐饮有限公司 地址、电话：" };
             string qr = "01,10,011001900111,12345678,100.00,20190123,12345678901234567890,8A2B,";
             string[] qrText = new[] { "北京增值税电子普通发票" }.Concat(body).ToArray();
+            string[] fromQr = { "增值税电子普通发票", "011001900111", "12345678", "20190123", "12345678901234567890", "3%", "100.00", "3.00", "103.00", "北京某某餐饮有限公司" };
             string qrPdf = Pdf("qr.pdf", qr, false, qrText);
             string logoPdf = Pdf("logo.pdf", qr, true, qrText);
             string sixPdf = Pdf("six.pdf", "01,10,011001900111,12345678,100.00,20190123", false, qrText);
@@ -94,7 +95,7 @@ namespace EleInvoicePrint.Tests
 
                 Read(app, qrPdf);
                 Assert.Empty(app.Messages);
-                Assert.Equal(new[] { "增值税电子普通发票", "011001900111", "12345678", "20190123", "12345678901234567890", "3%", "100.00", "3.00", "103.00", "北京某某餐饮有限公司" }, Fields(app));
+                Assert.Equal(fromQr, Fields(app));
 
                 Read(app, textPdf);
                 Assert.Empty(app.Messages);
@@ -103,7 +104,7 @@ namespace EleInvoicePrint.Tests
                 // The QR code is found behind another image, and a later page's image keeps it.
                 Read(app, logoPdf);
                 Assert.Empty(app.Messages);
-                Assert.Equal(new[] { "增值税电子普通发票", "011001900111", "12345678", "20190123", "12345678901234567890", "3%", "100.00", "3.00", "103.00", "北京某某餐饮有限公司" }, Fields(app));
+                Assert.Equal(fromQr, Fields(app));
                 // A QR text of six fields, as in the program's sample, has no check code.
                 Read(app, sixPdf);
                 Assert.Empty(app.Messages);
