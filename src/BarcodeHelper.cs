@@ -9,7 +9,7 @@ namespace DemoQrCode
         /// <summary>
         /// A QR code of the text (UTF-8) as a Bitmap of the given size.
         /// </summary>
-        public static Bitmap Generate1(string text, int width, int height)
+        public static Bitmap GenerateQrCode(string text, int width, int height)
         {
             BarcodeWriter writer = new BarcodeWriter();
             writer.Format = BarcodeFormat.QR_CODE;

@@ -29,29 +29,29 @@ namespace EleInvoicePrint
                     // The QR text is comma-separated. Field 1 is the type code, 2 the invoice
                     // code, 3 the number, 4 the amount before tax, 5 the issue date and 6 the
                     // check code. Fewer than 7 fields counts as a failed scan.
-                    var fphm556 = textBox1.Text.Trim().Split(',');
+                    var arrqrcontent = textBox1.Text.Trim().Split(',');
                     float shuie = 0;
-                    if (fphm556.Length >= 7)
+                    if (arrqrcontent.Length >= 7)
                     {
                         // Only codes 10, 04 and 01 set the type. Any other code leaves comboBox5
                         // as it was, and button9 refuses to save if it is then empty.
-                        if (fphm556[1].Trim() == "10")
+                        if (arrqrcontent[1].Trim() == "10")
                         {
                             comboBox5.Text = "增值税电子普通发票";
                         }
-                        else if (fphm556[1].Trim() == "04")
+                        else if (arrqrcontent[1].Trim() == "04")
                         {
                             comboBox5.Text = "增值税普通发票";
                         }
-                        else if (fphm556[1].Trim() == "01")
+                        else if (arrqrcontent[1].Trim() == "01")
                         {
                             comboBox5.Text = "增值税专用发票";
                         }
-                        textBox5.Text = fphm556[2];
-                        textBox13.Text = fphm556[3];
-                        textBox14.Text = fphm556[4];
-                        textBox21.Text = fphm556[5];
-                        textBox23.Text = fphm556[6];
+                        textBox5.Text = arrqrcontent[2];
+                        textBox13.Text = arrqrcontent[3];
+                        textBox14.Text = arrqrcontent[4];
+                        textBox21.Text = arrqrcontent[5];
+                        textBox23.Text = arrqrcontent[6];
                         float shuil = 0;
                         string strjshj = "";
                         int idx = 0;
@@ -73,9 +73,9 @@ namespace EleInvoicePrint
                             // Worked example: amount 100.00 at 13% gives tax 13.00 and total
                             // 113.00. shuie is reused for the total after the tax has been written
                             // out.
-                            shuie = shuil * float.Parse(fphm556[4]);
+                            shuie = shuil * float.Parse(arrqrcontent[4]);
                             textBox15.Text = shuie.ToString("f2");//税额
-                            shuie += float.Parse(fphm556[4]);
+                            shuie += float.Parse(arrqrcontent[4]);
                             strjshj = shuie.ToString("f2");//价税合计
                             // str is the second digit after the decimal point of the formatted
                             // total, that is the hundredths digit.
@@ -91,12 +91,12 @@ namespace EleInvoicePrint
                                 if (str.Equals("9"))
                                 {
                                     textBox22.Text = (shuie + 0.01).ToString("f2");
-                                    textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(fphm556[4])).ToString("f2");
+                                    textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(arrqrcontent[4])).ToString("f2");
                                 }
                                 else if (str.Equals("1"))
                                 {
                                     textBox22.Text = (shuie - 0.01).ToString("f2");
-                                    textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(fphm556[4])).ToString("f2");
+                                    textBox15.Text = (float.Parse(textBox22.Text) - float.Parse(arrqrcontent[4])).ToString("f2");
                                 }
                                 else
                                 {
@@ -114,7 +114,7 @@ namespace EleInvoicePrint
                         try
                         {
                             myAccessHelp = new AccessHelper.AccessHelp();
-                            DataSet myds2 = new DataSet();
+                            DataSet myds = new DataSet();
                             AccessHelper.AccessMultItems tmpItems = new AccessHelper.AccessMultItems();
                             tmpItems.name = "fphm";
                             tmpItems.val = textBox13.Text.Trim();
@@ -125,17 +125,17 @@ namespace EleInvoicePrint
                             tmpCodeItems.fFuzzyQuery = false;
                             // Claims are matched on the invoice number and code, as exact matches.
                             // An invoice without a code is matched on its number alone.
-                            myds2 = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tmpItems, tmpCodeItems });
-                            if (myds2.Tables.Count > 0 && myds2.Tables[0].Rows != null && myds2.Tables[0].Rows.Count > 0 && myds2.Tables[0].Columns.Count > 1)
+                            myds = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tmpItems, tmpCodeItems });
+                            if (myds.Tables.Count > 0 && myds.Tables[0].Rows != null && myds.Tables[0].Rows.Count > 0 && myds.Tables[0].Columns.Count > 1)
                             {
                                 // Columns are read by position, so this message, like the one in
                                 // button9_Click, depends on the column order of the record table.
-                                MessageBox.Show("本张发票已报销过！相关信息如下：\r\n录入日期：" + myds2.Tables[0].Rows[0][0].ToString() +
-                                    "\r\n发票代码：" + myds2.Tables[0].Rows[0][2].ToString() + "\r\n发票号码：" +
-                                    myds2.Tables[0].Rows[0][3].ToString() + "\r\n发票金额：" + myds2.Tables[0].Rows[0][4].ToString() + "\r\n开票日期：" + myds2.Tables[0].Rows[0][5].ToString() +
-                                    "\r\n校验码：" + myds2.Tables[0].Rows[0][6].ToString() + "\r\n凭证号：" + myds2.Tables[0].Rows[0][11].ToString() + "\r\n报销人员：" +
-                                    myds2.Tables[0].Rows[0][12].ToString() + "\r\n录入人员：" + myds2.Tables[0].Rows[0][17].ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                myds2.Dispose();
+                                MessageBox.Show("本张发票已报销过！相关信息如下：\r\n录入日期：" + myds.Tables[0].Rows[0][0].ToString() +
+                                    "\r\n发票代码：" + myds.Tables[0].Rows[0][2].ToString() + "\r\n发票号码：" +
+                                    myds.Tables[0].Rows[0][3].ToString() + "\r\n发票金额：" + myds.Tables[0].Rows[0][4].ToString() + "\r\n开票日期：" + myds.Tables[0].Rows[0][5].ToString() +
+                                    "\r\n校验码：" + myds.Tables[0].Rows[0][6].ToString() + "\r\n凭证号：" + myds.Tables[0].Rows[0][11].ToString() + "\r\n报销人员：" +
+                                    myds.Tables[0].Rows[0][12].ToString() + "\r\n录入人员：" + myds.Tables[0].Rows[0][17].ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                myds.Dispose();
                                 myAccessHelp = null;
                                 return;
                             }
@@ -145,7 +145,7 @@ namespace EleInvoicePrint
                             {
                                 this.button9_Click(null, null);
                             }
-                            myds2.Dispose();
+                            myds.Dispose();
                             myAccessHelp = null;
                         }
                         catch (System.Exception ex)
@@ -461,14 +461,14 @@ namespace EleInvoicePrint
         {
             this.dataGridView2.DataSource = null;
             myAccessHelp = new AccessHelper.AccessHelp();
-            DataSet myds15 = new DataSet();
+            DataSet myds = new DataSet();
             // With all four search fields empty, every staff row is listed. Otherwise all four are
             // passed as exact-match conditions.
             if (textBox20.Text.Trim().Equals(string.Empty) && textBox24.Text.Trim().Equals(string.Empty) && textBox25.Text.Trim().Equals(string.Empty) && comboBox11.Text.Trim().Equals(string.Empty))
             {
                 try
                 {
-                    myds15 = myAccessHelp.GetTabAllRecord(SoftwareConfDbFullName, DbPsw, "bxr_msg");
+                    myds = myAccessHelp.GetTabAllRecord(SoftwareConfDbFullName, DbPsw, "bxr_msg");
                 }
                 catch (System.Exception ex)
                 {
@@ -477,26 +477,26 @@ namespace EleInvoicePrint
             }
             else
             {
-                AccessHelper.AccessMultItems[] indexItems123 = new AccessHelper.AccessMultItems[4];
-                indexItems123[0] = new AccessHelper.AccessMultItems();
-                indexItems123[0].name = "bxrm";
-                indexItems123[0].val = this.textBox20.Text.Trim();
-                indexItems123[0].fFuzzyQuery = false;
-                indexItems123[1] = new AccessHelper.AccessMultItems();
-                indexItems123[1].name = "bxrgh";
-                indexItems123[1].val = this.textBox24.Text.Trim();
-                indexItems123[1].fFuzzyQuery = false;
-                indexItems123[2] = new AccessHelper.AccessMultItems();
-                indexItems123[2].name = "bxrzw";
-                indexItems123[2].val = this.textBox25.Text.Trim();
-                indexItems123[2].fFuzzyQuery = false;
-                indexItems123[3] = new AccessHelper.AccessMultItems();
-                indexItems123[3].name = "bxrbm";
-                indexItems123[3].val = this.comboBox11.Text.Trim();
-                indexItems123[3].fFuzzyQuery = false;
+                AccessHelper.AccessMultItems[] indexItems = new AccessHelper.AccessMultItems[4];
+                indexItems[0] = new AccessHelper.AccessMultItems();
+                indexItems[0].name = "bxrm";
+                indexItems[0].val = this.textBox20.Text.Trim();
+                indexItems[0].fFuzzyQuery = false;
+                indexItems[1] = new AccessHelper.AccessMultItems();
+                indexItems[1].name = "bxrgh";
+                indexItems[1].val = this.textBox24.Text.Trim();
+                indexItems[1].fFuzzyQuery = false;
+                indexItems[2] = new AccessHelper.AccessMultItems();
+                indexItems[2].name = "bxrzw";
+                indexItems[2].val = this.textBox25.Text.Trim();
+                indexItems[2].fFuzzyQuery = false;
+                indexItems[3] = new AccessHelper.AccessMultItems();
+                indexItems[3].name = "bxrbm";
+                indexItems[3].val = this.comboBox11.Text.Trim();
+                indexItems[3].fFuzzyQuery = false;
                 try
                 {
-                    myds15 = myAccessHelp.MultCondGetTabRecord(SoftwareConfDbFullName, DbPsw, "bxr_msg", indexItems123);
+                    myds = myAccessHelp.MultCondGetTabRecord(SoftwareConfDbFullName, DbPsw, "bxr_msg", indexItems);
                 }
                 catch (System.Exception ex)
                 {
@@ -505,21 +505,21 @@ namespace EleInvoicePrint
             }
             // The header renames below use the four named columns. A result with no rows or fewer
             // than four columns is reported as no match.
-            if (myds15.Tables.Count > 0 && myds15.Tables[0].Rows != null && myds15.Tables[0].Rows.Count > 0 && myds15.Tables[0].Columns.Count >= 4)
+            if (myds.Tables.Count > 0 && myds.Tables[0].Rows != null && myds.Tables[0].Rows.Count > 0 && myds.Tables[0].Columns.Count >= 4)
             {
                 //显示数据到表格
-                this.dataGridView2.DataSource = (object)myds15.Tables[0].DefaultView;
+                this.dataGridView2.DataSource = (object)myds.Tables[0].DefaultView;
                 this.dataGridView2.Columns["bxrm"].HeaderText = "姓名";
                 this.dataGridView2.Columns["bxrgh"].HeaderText = "工号";
                 this.dataGridView2.Columns["bxrzw"].HeaderText = "职位";
                 this.dataGridView2.Columns["bxrbm"].HeaderText = "部门";
-                MessageBox.Show("查询到" + myds15.Tables[0].Rows.Count.ToString() + "条记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("查询到" + myds.Tables[0].Rows.Count.ToString() + "条记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
                 MessageBox.Show("未查询到匹配的记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            myds15.Dispose();
+            myds.Dispose();
             this.myAccessHelp = null;
         }
 

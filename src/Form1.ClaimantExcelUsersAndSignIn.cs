@@ -699,23 +699,23 @@ namespace EleInvoicePrint
             //数据库查询读取相关信息的临时变量
 
             DataSet resultSet= new DataSet();
-            AccessHelper.AccessMultItems myM1item = new AccessHelper.AccessMultItems();
+            AccessHelper.AccessMultItems loginItem = new AccessHelper.AccessMultItems();
             if (textBox27.Text.Trim().Contains("@") && textBox27.Text.Trim().Contains("."))
             {
                 //输入的是邮箱信息
-                myM1item.name = "userEmail";
-                myM1item.val = textBox27.Text.Trim();
+                loginItem.name = "userEmail";
+                loginItem.val = textBox27.Text.Trim();
             }
             else
             {
                 //输入的是工号信息
-                myM1item.name = "userNo";
-                myM1item.val = textBox27.Text.Trim();
+                loginItem.name = "userNo";
+                loginItem.val = textBox27.Text.Trim();
             }
-            myM1item.fFuzzyQuery = false;
+            loginItem.fFuzzyQuery = false;
 
             resultSet = myAccessHelp.MultCondGetTabRecord(SoftwareConfDbFullName, 
-                DbPsw, "userMsg",new AccessHelper.AccessMultItems[] {myM1item});
+                DbPsw, "userMsg",new AccessHelper.AccessMultItems[] {loginItem});
 
             if (resultSet.Tables.Count >0 && resultSet.Tables[0].Rows != null &&resultSet.Tables[0].Rows.Count>0
                 && resultSet.Tables[0].Columns.Count>1)

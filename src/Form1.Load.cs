@@ -51,7 +51,7 @@ namespace EleInvoicePrint
             string mUrl = "http://wpa.qq.com/msgrd?v=3&uin=10000001&site=qq&menu=yes";
 
             DemoQrCode.BarcodeHelper myBarcodeHelper = new DemoQrCode.BarcodeHelper();
-            pictureBox3.Image = DemoQrCode.BarcodeHelper.Generate1(mUrl, pictureBox3.Width, pictureBox3.Height);
+            pictureBox3.Image = DemoQrCode.BarcodeHelper.GenerateQrCode(mUrl, pictureBox3.Width, pictureBox3.Height);
             
 
 
@@ -825,9 +825,9 @@ namespace EleInvoicePrint
                     checkBox15.Checked = false;
                 }
 
-                string _getData_NoNotify1 = "";
-                _getData_NoNotify1 = SystemConfigHelper.GetConfigData("VouchersNoAdd", string.Empty);
-                if (_getData_NoNotify1.Trim().Equals("Y"))
+                string _getData_VouchersNoAdd = "";
+                _getData_VouchersNoAdd = SystemConfigHelper.GetConfigData("VouchersNoAdd", string.Empty);
+                if (_getData_VouchersNoAdd.Trim().Equals("Y"))
                 {
                     checkBox16.Checked = true;
                 }

@@ -288,8 +288,8 @@ namespace EleInvoicePrint
                                             // is at index 3, so 3 + 3 = 6 skips the dot and the
                                             // two decimals and leaves "3%". A token with no '.' is
                                             // taken whole as the rate.
-                                            int local = str.IndexOf(".") + 3;
-                                            comboBox6.Text = str.Substring(local, str.Length - local);
+                                            int rateIndex = str.IndexOf(".") + 3;
+                                            comboBox6.Text = str.Substring(rateIndex, str.Length - rateIndex);
                                         }
                                         else
                                         {
@@ -381,11 +381,11 @@ namespace EleInvoicePrint
                             aMsg = strMsg.Trim().Split(' ');
                             foreach (string s in aMsg)
                             {
-                                string sl = s.Trim();
+                                string str = s.Trim();
                                 if (NeedNext)
                                 {
                                     NeedNext = false;
-                                    textBox22.Text = sl.Trim();
+                                    textBox22.Text = str.Trim();
                                     HasPSum = true;
                                     break;
                                 }
@@ -393,28 +393,28 @@ namespace EleInvoicePrint
                                 {
                                     if (s.Contains("￥"))
                                     {
-                                        if (sl.Equals("￥"))
+                                        if (str.Equals("￥"))
                                         {
                                             NeedNext = true;//将自动读取下一项
                                         }
                                         else
                                         {
-                                            posit = sl.IndexOf("￥") + "￥".Length;
-                                            textBox22.Text = sl.Substring(posit, sl.Length - posit);
+                                            posit = str.IndexOf("￥") + "￥".Length;
+                                            textBox22.Text = str.Substring(posit, str.Length - posit);
                                             HasPSum = true;
                                             break;
                                         }
                                     }
                                     else if (s.Contains("¥"))
                                     {
-                                        if (sl.Equals("¥"))
+                                        if (str.Equals("¥"))
                                         {
                                             NeedNext = true;//将自动读取下一项
                                         }
                                         else
                                         {
-                                            posit = sl.IndexOf("¥") + "¥".Length;
-                                            textBox22.Text = sl.Substring(posit, sl.Length - posit);
+                                            posit = str.IndexOf("¥") + "¥".Length;
+                                            textBox22.Text = str.Substring(posit, str.Length - posit);
                                             HasPSum = true;
                                             break;
                                         }

@@ -609,7 +609,7 @@ namespace EleInvoicePrint
         {
             string qrCodeValue = "http://wpa.qq.com/msgrd?v=3&uin=100000000&site=qq&menu=yes";
             DemoQrCode.BarcodeHelper objHelper = new DemoQrCode.BarcodeHelper();
-            pictureBox1.Image = DemoQrCode.BarcodeHelper.Generate1(qrCodeValue, pictureBox1.Width, pictureBox1.Height);
+            pictureBox1.Image = DemoQrCode.BarcodeHelper.GenerateQrCode(qrCodeValue, pictureBox1.Width, pictureBox1.Height);
         }
 
         private void button47_Click(object sender, EventArgs e)
