@@ -114,7 +114,6 @@ namespace EleInvoicePrint
                         try
                         {
                             myAccessHelp = new AccessHelper.AccessHelp();
-                            DataSet myds = new DataSet();
                             AccessHelper.AccessMultItems tmpItems = new AccessHelper.AccessMultItems();
                             tmpItems.name = "fphm";
                             tmpItems.val = textBox13.Text.Trim();
@@ -125,7 +124,7 @@ namespace EleInvoicePrint
                             tmpCodeItems.fFuzzyQuery = false;
                             // Claims are matched on the invoice number and code, as exact matches.
                             // An invoice without a code is matched on its number alone.
-                            myds = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tmpItems, tmpCodeItems });
+                            DataSet myds = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tmpItems, tmpCodeItems });
                             if (myds.Tables.Count > 0 && myds.Tables[0].Rows != null && myds.Tables[0].Rows.Count > 0 && myds.Tables[0].Columns.Count > 1)
                             {
                                 // Columns are read by position, so this message, like the one in
@@ -286,7 +285,6 @@ namespace EleInvoicePrint
                 return;
             }
             myAccessHelp = new AccessHelper.AccessHelp();
-            DataSet myds = new DataSet();
             AccessHelper.AccessMultItems tempItems = new AccessHelper.AccessMultItems();
             tempItems.name = "fphm";
             tempItems.val = textBox13.Text.Trim();
@@ -297,7 +295,7 @@ namespace EleInvoicePrint
             tempCodeItems.fFuzzyQuery = false;
             // The duplicate test is repeated here, so manual entries and scan auto-saves both pass
             // the same test on the invoice number and code.
-            myds = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tempItems, tempCodeItems });
+            DataSet myds = myAccessHelp.MultCondGetTabRecord(this.RecordDbFullName, this.DbPsw, "record", new AccessHelper.AccessMultItems[] { tempItems, tempCodeItems });
             if (myds.Tables.Count > 0 && myds.Tables[0].Rows != null && myds.Tables[0].Rows.Count > 0 && myds.Tables[0].Columns.Count > 1)
             {
                 MessageBox.Show("本张发票已报销过，无法再次录入！相关信息如下：\r\n录入日期：" + myds.Tables[0].Rows[0][0].ToString() +
@@ -347,10 +345,9 @@ namespace EleInvoicePrint
             myItems[13].name = "bxrgh";
             myItems[13].val = this.textBox42.Text;
             myItems[14].name = "bxbm";
-            AccessHelper.AccessHelp accessHelp556 = new AccessHelper.AccessHelp();
             // The department is looked up from bxr_msg by the claimant's name at save time. It is
             // not taken from the form.
-            myItems[14].val = accessHelp556.AccurateGetTabOneRecord(this.SoftwareConfDbFullName, this.DbPsw, "bxrbm", "bxr_msg", "bxrm",
+            myItems[14].val = myAccessHelp.AccurateGetTabOneRecord(this.SoftwareConfDbFullName, this.DbPsw, "bxrbm", "bxr_msg", "bxrm",
                 comboBox7.Text.Trim());
             myItems[15].name = "pjfl";
             myItems[15].val = this.comboBox9.Text;
@@ -472,7 +469,7 @@ namespace EleInvoicePrint
                 }
                 catch (System.Exception ex)
                 {
-                    MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("查询异常！\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -500,7 +497,7 @@ namespace EleInvoicePrint
                 }
                 catch (System.Exception ex)
                 {
-                    MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("查询异常！\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             // The header renames below use the four named columns. A result with no rows or fewer
@@ -508,7 +505,7 @@ namespace EleInvoicePrint
             if (myds.Tables.Count > 0 && myds.Tables[0].Rows != null && myds.Tables[0].Rows.Count > 0 && myds.Tables[0].Columns.Count >= 4)
             {
                 //显示数据到表格
-                this.dataGridView2.DataSource = (object)myds.Tables[0].DefaultView;
+                this.dataGridView2.DataSource = myds.Tables[0].DefaultView;
                 this.dataGridView2.Columns["bxrm"].HeaderText = "姓名";
                 this.dataGridView2.Columns["bxrgh"].HeaderText = "工号";
                 this.dataGridView2.Columns["bxrzw"].HeaderText = "职位";
@@ -601,7 +598,7 @@ namespace EleInvoicePrint
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("查询异常！\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             this.myAccessHelp = null;
             myItems = null;
@@ -626,7 +623,6 @@ namespace EleInvoicePrint
                 return;
             }
             myAccessHelp = new AccessHelper.AccessHelp();
-            DataSet myds16 = new DataSet();
             AccessHelper.AccessMultItems myItems = new AccessHelper.AccessMultItems();
             int j = dataGridView2.SelectedRows.Count;
             int deletedCount = 0;
@@ -651,7 +647,6 @@ namespace EleInvoicePrint
             {
                 MessageBox.Show("已成功删除" + deletedCount.ToString() + "条记录", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            myds16.Dispose();
             this.myAccessHelp = null;
         }
 

@@ -43,7 +43,7 @@ namespace EleInvoicePrint
             }
             catch (Exception ex)
             {
-                MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示",
+                MessageBox.Show("查询异常！\r\n" + ex.Message, "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -260,7 +260,7 @@ namespace EleInvoicePrint
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示",
+                    MessageBox.Show("查询异常！\r\n" + ex.Message, "提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -283,7 +283,7 @@ namespace EleInvoicePrint
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示",
+                    MessageBox.Show("查询异常！\r\n" + ex.Message, "提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
@@ -507,7 +507,7 @@ namespace EleInvoicePrint
             }
             catch (Exception ex)
             {
-                MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示",
+                MessageBox.Show("查询异常！\r\n" + ex.Message, "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             myAccessHelp = null;
@@ -532,7 +532,6 @@ namespace EleInvoicePrint
                 return;
             //开始执行删除操作;
             myAccessHelp = new AccessHelper.AccessHelp();
-            DataSet rdataSet = new DataSet();//查询结果集
 
             AccessHelper.AccessMultItems myOneItem = new AccessHelper.AccessMultItems();//初始化删除条件变量
             int rows = dataGridView3.SelectedRows.Count;
@@ -566,7 +565,6 @@ namespace EleInvoicePrint
                 checkBox5.Checked = false;
                 checkBox6.Checked = false;
             }
-            rdataSet.Dispose();
             myAccessHelp = null;
 
         }
@@ -645,7 +643,7 @@ namespace EleInvoicePrint
             }
             catch (Exception ex)
             {
-                MessageBox.Show("查询异常！\r\n" + ex.Message.ToString(), "提示",
+                MessageBox.Show("查询异常！\r\n" + ex.Message, "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             myAccessHelp = null;
@@ -698,7 +696,6 @@ namespace EleInvoicePrint
 
             //数据库查询读取相关信息的临时变量
 
-            DataSet resultSet= new DataSet();
             AccessHelper.AccessMultItems loginItem = new AccessHelper.AccessMultItems();
             if (textBox27.Text.Trim().Contains("@") && textBox27.Text.Trim().Contains("."))
             {
@@ -714,7 +711,7 @@ namespace EleInvoicePrint
             }
             loginItem.fFuzzyQuery = false;
 
-            resultSet = myAccessHelp.MultCondGetTabRecord(SoftwareConfDbFullName, 
+            DataSet resultSet = myAccessHelp.MultCondGetTabRecord(SoftwareConfDbFullName, 
                 DbPsw, "userMsg",new AccessHelper.AccessMultItems[] {loginItem});
 
             if (resultSet.Tables.Count >0 && resultSet.Tables[0].Rows != null &&resultSet.Tables[0].Rows.Count>0

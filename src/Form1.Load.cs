@@ -50,7 +50,6 @@ namespace EleInvoicePrint
 
             string mUrl = "http://wpa.qq.com/msgrd?v=3&uin=10000001&site=qq&menu=yes";
 
-            DemoQrCode.BarcodeHelper myBarcodeHelper = new DemoQrCode.BarcodeHelper();
             pictureBox3.Image = DemoQrCode.BarcodeHelper.GenerateQrCode(mUrl, pictureBox3.Width, pictureBox3.Height);
             
 
@@ -529,8 +528,7 @@ namespace EleInvoicePrint
             {
                 try
                 {
-                    DataSet ds = new DataSet();
-                    ds = myAccessHelp.GetTabAllRecord(SoftwareConfDbFullName, DbPsw, "bxr_msg");
+                    DataSet ds = myAccessHelp.GetTabAllRecord(SoftwareConfDbFullName, DbPsw, "bxr_msg");
                     if (ds.Tables.Count > 0 && ds.Tables[0].Rows != null && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Columns.Count >= 1)
                     {
                         for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
@@ -638,7 +636,7 @@ namespace EleInvoicePrint
                             }
                             catch (Exception ex)
                             {
-                                MessageBox.Show("数据库文件更新异常！\r\n" + ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show("数据库文件更新异常！\r\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
 
                             fi = null;
@@ -652,19 +650,14 @@ namespace EleInvoicePrint
             if (!fChange)//没有试用到期
             {
                 //读取路径配置信息
-                string pdfPath = string.Empty;
-                pdfPath = SystemConfigHelper.GetConfigData("PdfPath", string.Empty);
-
-                string excelPath = string.Empty;
-                excelPath = SystemConfigHelper.GetConfigData("ExcelPath", string.Empty);
+                string excelPath = SystemConfigHelper.GetConfigData("ExcelPath", string.Empty);
                 if (excelPath.Length > 0)
                 {
                     textBox5.Text = excelPath;
                 }
 
                 //配置上次操作记录
-                string lastOpeTask = string.Empty;
-                lastOpeTask = SystemConfigHelper.GetConfigData("FucSel", string.Empty);
+                string lastOpeTask = SystemConfigHelper.GetConfigData("FucSel", string.Empty);
                 if (lastOpeTask.Length > 0)
                 {
                     if (lastOpeTask.Trim().Equals("manInput"))
@@ -692,8 +685,7 @@ namespace EleInvoicePrint
                     groupBox5.Enabled = false;
                 }
 
-                string rememberPsw = "";
-                rememberPsw = SystemConfigHelper.GetConfigData("rememberPsw", string.Empty);//读取记住登录密码配置
+                string rememberPsw = SystemConfigHelper.GetConfigData("rememberPsw", string.Empty);//读取记住登录密码配置
                 if (rememberPsw.Length > 0)
                 {
                     if (rememberPsw.Trim().Equals("Y"))
@@ -726,8 +718,7 @@ namespace EleInvoicePrint
                     checkBox2.Checked = false;
                 }
 
-                string _itemSel_sl = "";
-                _itemSel_sl = SystemConfigHelper.GetConfigData("ItemsSet_sl", string.Empty);//读取税率要素配置
+                string _itemSel_sl = SystemConfigHelper.GetConfigData("ItemsSet_sl", string.Empty);//读取税率要素配置
                 if (_itemSel_sl.Trim().Equals("Y"))
                 {
                     checkBox7.Checked = true;
@@ -737,8 +728,7 @@ namespace EleInvoicePrint
                     checkBox7.Checked = false;
                 }
 
-                string _itemSel_se = "";
-                _itemSel_se = SystemConfigHelper.GetConfigData("ItemsSet_se", string.Empty);//读取要素配置
+                string _itemSel_se = SystemConfigHelper.GetConfigData("ItemsSet_se", string.Empty);//读取要素配置
                 if (_itemSel_se.Trim().Equals("Y"))
                 {
                     checkBox8.Checked = true;
@@ -748,8 +738,7 @@ namespace EleInvoicePrint
                     checkBox8.Checked = false;
                 }
 
-                string _itemSel_jshj = "";
-                _itemSel_jshj = SystemConfigHelper.GetConfigData("ItemsSet_jshj", string.Empty);//读取要素配置
+                string _itemSel_jshj = SystemConfigHelper.GetConfigData("ItemsSet_jshj", string.Empty);//读取要素配置
                 if (_itemSel_jshj.Trim().Equals("Y"))
                 {
                     checkBox9.Checked = true;
@@ -759,8 +748,7 @@ namespace EleInvoicePrint
                     checkBox9.Checked = false;
                 }
 
-                string _itemSel_xfmc = "";
-                _itemSel_xfmc = SystemConfigHelper.GetConfigData("ItemsSet_xfmc", string.Empty);//读取要素配置
+                string _itemSel_xfmc = SystemConfigHelper.GetConfigData("ItemsSet_xfmc", string.Empty);//读取要素配置
                 if (_itemSel_xfmc.Trim().Equals("Y"))
                 {
                     checkBox10.Checked = true;
@@ -770,8 +758,7 @@ namespace EleInvoicePrint
                     checkBox10.Checked = false;
                 }
 
-                string _itemSel_pzh = "";
-                _itemSel_pzh = SystemConfigHelper.GetConfigData("ItemsSet_pzh", string.Empty);//读取要素配置
+                string _itemSel_pzh = SystemConfigHelper.GetConfigData("ItemsSet_pzh", string.Empty);//读取要素配置
                 if (_itemSel_pzh.Trim().Equals("Y"))
                 {
                     checkBox11.Checked = true;
@@ -781,8 +768,7 @@ namespace EleInvoicePrint
                     checkBox11.Checked = false;
                 }
 
-                string _itemSel_pjfl = "";
-                _itemSel_pjfl = SystemConfigHelper.GetConfigData("ItemsSet_pjfl", string.Empty);//读取要素配置
+                string _itemSel_pjfl = SystemConfigHelper.GetConfigData("ItemsSet_pjfl", string.Empty);//读取要素配置
                 if (_itemSel_pjfl.Trim().Equals("Y"))
                 {
                     checkBox12.Checked = true;
@@ -792,8 +778,7 @@ namespace EleInvoicePrint
                     checkBox12.Checked = false;
                 }
 
-                string _itemSel_bz = "";
-                _itemSel_bz = SystemConfigHelper.GetConfigData("ItemsSet_bz", string.Empty);//读取要素配置
+                string _itemSel_bz = SystemConfigHelper.GetConfigData("ItemsSet_bz", string.Empty);//读取要素配置
                 if (_itemSel_bz.Trim().Equals("Y"))
                 {
                     checkBox13.Checked = true;
@@ -803,8 +788,7 @@ namespace EleInvoicePrint
                     checkBox13.Checked = false;
                 }
 
-                string _getData_Auto = "";
-                _getData_Auto = SystemConfigHelper.GetConfigData("AutoSave", string.Empty);//读取识别后自动保存选项配置
+                string _getData_Auto = SystemConfigHelper.GetConfigData("AutoSave", string.Empty);//读取识别后自动保存选项配置
                 if (_getData_Auto.Trim().Equals("Y"))
                 {
                     checkBox14.Checked = true;
@@ -814,8 +798,7 @@ namespace EleInvoicePrint
                     checkBox14.Checked = false;
                 }
 
-                string _getData_NoNotify = "";
-                _getData_NoNotify = SystemConfigHelper.GetConfigData("NotNotifyAfterSave", string.Empty);//读取保存后不发出通知提示选项配置
+                string _getData_NoNotify = SystemConfigHelper.GetConfigData("NotNotifyAfterSave", string.Empty);//读取保存后不发出通知提示选项配置
                 if (_getData_NoNotify.Trim().Equals("Y"))
                 {
                     checkBox15.Checked = true;
@@ -825,8 +808,7 @@ namespace EleInvoicePrint
                     checkBox15.Checked = false;
                 }
 
-                string _getData_VouchersNoAdd = "";
-                _getData_VouchersNoAdd = SystemConfigHelper.GetConfigData("VouchersNoAdd", string.Empty);
+                string _getData_VouchersNoAdd = SystemConfigHelper.GetConfigData("VouchersNoAdd", string.Empty);
                 if (_getData_VouchersNoAdd.Trim().Equals("Y"))
                 {
                     checkBox16.Checked = true;

@@ -53,8 +53,7 @@ namespace EleInvoicePrint
             #endregion
             string qrcontent = "";
             #region 读取pdf中的二维码
-            Spire.Pdf.PdfDocument document;
-            document = new PdfDocument();
+            PdfDocument document = new PdfDocument();
             try
             {
                 document.LoadFromFile(filename);
@@ -64,7 +63,6 @@ namespace EleInvoicePrint
                 MessageBox.Show("加载PDF电子发票文件失败!\r\n" + err.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            List<Image> imageListFromPdf = new List<System.Drawing.Image>();
             // Each image of each page is tried until one holds a QR code; the text parsing below
             // depends on that value.
             for (int i = 0; i < document.Pages.Count && qrcontent == string.Empty; i++)
@@ -124,7 +122,6 @@ namespace EleInvoicePrint
                     }
                 }
             }
-            imageListFromPdf.Clear();
             #endregion
             #region 读取并解析数据
             string pdftxt = string.Empty;
@@ -638,7 +635,6 @@ namespace EleInvoicePrint
                 {
                     continue;
                 }
-                DataSet ds = new DataSet();
                 AccessHelper.AccessMultItems amitem = new AccessHelper.AccessMultItems();
                 amitem.name = "fphm";
                 amitem.val = excelDat.Rows[i][2].ToString();
@@ -650,7 +646,7 @@ namespace EleInvoicePrint
                 // Duplicates are detected by an exact match on invoice number and code. Rows are
                 // inserted one at a time, so an invoice repeated inside the same sheet is also
                 // counted as a duplicate once its first row is stored.
-                ds = myAccessHelp.MultCondGetTabRecord(RecordDbFullName, DbPsw, "record", new AccessHelper.AccessMultItems[] { amitem, amCodeItem });
+                DataSet ds = myAccessHelp.MultCondGetTabRecord(RecordDbFullName, DbPsw, "record", new AccessHelper.AccessMultItems[] { amitem, amCodeItem });
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows != null && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Columns.Count > 1)
                 {
                     RepeateCount++;

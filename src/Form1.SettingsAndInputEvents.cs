@@ -608,7 +608,6 @@ namespace EleInvoicePrint
         private void button45_Click(object sender, EventArgs e)
         {
             string qrCodeValue = "http://wpa.qq.com/msgrd?v=3&uin=100000000&site=qq&menu=yes";
-            DemoQrCode.BarcodeHelper objHelper = new DemoQrCode.BarcodeHelper();
             pictureBox1.Image = DemoQrCode.BarcodeHelper.GenerateQrCode(qrCodeValue, pictureBox1.Width, pictureBox1.Height);
         }
 
