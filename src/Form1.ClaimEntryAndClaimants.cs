@@ -14,9 +14,9 @@ namespace EleInvoicePrint
         //扫描录入
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // A scanner types the QR text into textBox1 and ends it with Enter (char 13). Only
+            // A scanner types the QR text into textBox1 and ends it with Enter ('\r'). Only
             // that key starts parsing; other keys just type into the box.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 if (!opUserMsg.fscanInputPermission)
                 {

@@ -289,7 +289,7 @@ namespace EleInvoicePrint
         {
             if(!opUserMsg.fmanInputPermission)
             {
-                if (e.KeyValue != 13)
+                if (e.KeyCode != Keys.Enter)
                 {
                     textBox5.Text = string.Empty;
                     MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -302,7 +302,7 @@ namespace EleInvoicePrint
         {
             if (!opUserMsg.fmanInputPermission)
             {
-                if (e.KeyValue != 13)
+                if (e.KeyCode != Keys.Enter)
                 {
                     MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     textBox14.Text = string.Empty;
@@ -371,7 +371,7 @@ namespace EleInvoicePrint
         {
             if(!opUserMsg.fmanInputPermission)
             {
-                if (e.KeyValue != 13)
+                if (e.KeyCode != Keys.Enter)
                 {
                     MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     textBox13.Text = string.Empty;
@@ -384,7 +384,7 @@ namespace EleInvoicePrint
         {
             if(!opUserMsg.fmanInputPermission)
             {
-                if (e.KeyValue != 13)
+                if (e.KeyCode != Keys.Enter)
                 {
                     MessageBox.Show(opUserMsg.name + "\r\n您没有手工录入权限，请联系管理员确认！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     textBox23.Text = string.Empty;
@@ -527,12 +527,12 @@ namespace EleInvoicePrint
 
         private void textBox14_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar < 48 || e.KeyChar > 57) && e.KeyChar != 8 && e.KeyChar != 46)
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '\b' && e.KeyChar != '.')
             {
                 e.Handled = true;
             }
             //小数点的处理
-            if (e.KeyChar == 46)
+            if (e.KeyChar == '.')
             {
                 if (textBox14.Text.Length <= 0)
                 {
