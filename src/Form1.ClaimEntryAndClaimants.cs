@@ -1,11 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing.Drawing2D;
-using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Data;
-using System.Management;
-using Spire.Pdf;
 
 namespace EleInvoicePrint
 {

@@ -1,24 +1,6 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
-using System.Drawing.Imaging;
-using System.Linq;
-using System.Management;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
-
-using System.Reflection;  //For Assembly
-
-using System.Net.Sockets;
-
-
-using DataTable = System.Data.DataTable;  //itextsharp中的DataTable和System.Data中的DataTable有冲突
-                                          //因为使用了itextsharp的pdf相关打印包
-using PaperSize = System.Drawing.Printing.PaperSize;
-using Color = System.Drawing.Color;
-using Bitmap = System.Drawing.Bitmap;
 
 namespace EleInvoicePrint
 {

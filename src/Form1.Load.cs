@@ -1,19 +1,11 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
 using AccessHelper;
 using CommonHelper;
-using EleInvoicePrint;
-using Spire.Pdf;
-using ZXing;
-using ZXing.Common;
-using ZXing.QrCode.Internal;
-using System.Runtime.InteropServices;
-using System.IO.Ports;
 
 
 

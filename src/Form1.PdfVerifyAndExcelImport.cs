@@ -1,15 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
-using System.Linq;
-using System.Management;
 using System.Windows.Forms;
-using ZXing;
-using ZXing.QrCode;
-using ZXing.Common;
 using Spire.Pdf;
 
 namespace EleInvoicePrint

@@ -1,16 +1,9 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
-using ZXing;
-using ZXing.Common;
-using ZXing.QrCode;
 using System.Drawing;
 using System.IO;
 using System.Diagnostics;
-using System.Net.Mail;
 using ExcelHelper;
-using System.Data.SqlClient;
 
 namespace EleInvoicePrint
 {
