@@ -765,7 +765,7 @@ namespace EleInvoicePrint
             //显示以下tablpage
             tabPage4.Parent = tabControl1;//开始录入
             tabPage1.Parent = tabControl1;//查询记录
-            tabPage5.Parent = tabControl1;//报销文案预览
+            tabPage5.Parent = tabControl1;//信息管理
             //隐藏登录页
             tabPage2.Parent = null;
             //导航到开始录入页面

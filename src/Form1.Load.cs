@@ -28,17 +28,17 @@ namespace EleInvoicePrint
             toolStripStatusLabel3.Text = "未登录";
             fKeyValid = false;
             tabPage3.Parent = null;//使用期到此则隐藏系统设置模块        
-            tabPage1.Parent = null;//普票模块未启用则隐藏        
-            tabPage4.Parent = null;//全电票模块未启用则隐藏       
-            tabPage5.Parent = null;//ofd模块未启用则隐藏       
-            tabPage2.Parent = null;//PDF模块未启用则隐藏
+            tabPage1.Parent = null;//查询记录，登录后显示
+            tabPage4.Parent = null;//开始录入，登录后显示
+            tabPage5.Parent = null;//信息管理，登录后显示
+            tabPage2.Parent = null;//找回密码，单击“忘记密码？”后显示
 
             linkLabel1.Text = "官网|其他资源|根证书安装";
             linkLabel1.Links.Add(0, 2, "http://www.invoice-tool.example");
             linkLabel1.Links.Add(3, 4, "https://code.example/tools");
             linkLabel1.Links.Add(8, 5, "https://inv-veri.chinatax.gov.cn/zdaz.html");
 
-            button45_Click(null, null); //查询发票记录                     
+            button45_Click(null, null); //刷新联系我们的二维码
 
             string mUrl = "http://wpa.qq.com/msgrd?v=3&uin=10000001&site=qq&menu=yes";
 

@@ -8,7 +8,7 @@ namespace EleInvoicePrint
 {
     public partial class Form1 : Form
     {
-        #region 数据浏览
+        #region 读取PDF发票
 
         private void button48_Click(object sender, EventArgs e)
         {
@@ -449,7 +449,7 @@ namespace EleInvoicePrint
         }
         #endregion
         #region 数据导入
-        #region 导入无查验数据
+        #region 在线查验
         private void button50_Click(object sender, EventArgs e)
         {
             if (textBox5.Text.Trim().Equals(string.Empty))
