@@ -599,11 +599,11 @@ namespace EleInvoicePrint
                 if (!_dbCreateDate.Equals(string.Empty))
                 {
                     int m = _dbCreateDate.IndexOf("-");
-                    string tempval1 = _dbCreateDate.Substring(0, m);
-                    string tempval2 = DateTime.Now.ToString("yyyy");
-                    if (!tempval1.Equals(tempval2))
+                    string dbCreateYear = _dbCreateDate.Substring(0, m);
+                    string thisYear = DateTime.Now.ToString("yyyy");
+                    if (!dbCreateYear.Equals(thisYear))
                     {
-                        if (MessageBox.Show("数据库陈旧，数据库文件是" + tempval1 + "年创建的！\r\n是否重新创建新的数据库？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        if (MessageBox.Show("数据库陈旧，数据库文件是" + dbCreateYear + "年创建的！\r\n是否重新创建新的数据库？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             string bakDbFile = bakupPath + "\\手动备份";
                             if (!Directory.Exists(bakDbFile))
@@ -623,7 +623,7 @@ namespace EleInvoicePrint
                                 File.Copy(RecordDbFullName, destFile); //旧的数据库备份，不删文件直接删表在计算机性能不足时出现程序无响应                               
                                 File.Delete(RecordDbFullName);//删除数据库文件   
 
-                                MessageBox.Show("数据库备份成功,软件重启后自动创建" + tempval2 + "数据库！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                MessageBox.Show("数据库备份成功,软件重启后自动创建" + thisYear + "数据库！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 Application.Restart();//退出并重新启动软件
                             }
                             catch (Exception ex)
